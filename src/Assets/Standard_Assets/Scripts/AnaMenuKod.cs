@@ -17,7 +17,7 @@ public class AnaMenuKod : MonoBehaviour
 
 	public GameObject Hakkinda;
 
-	public virtual void start()
+	public virtual void Start()
 	{
 		AnaMenu.SetActive(true);
 		Ayarlar.SetActive(false);
