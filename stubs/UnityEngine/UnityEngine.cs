@@ -34,7 +34,7 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T bilesen = new T { gameObject = this, name = name };
+			T bilesen = new T { gameObject = this };
 			bilesenler.Add(bilesen);
 			return bilesen;
 		}
@@ -45,8 +45,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-
-		public Transform transform => gameObject.transform;
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 	}
@@ -164,7 +162,7 @@ namespace UnityEngine
 			if (yuklenecek != null)
 			{
 				GameObject.Sahne.Clear();
-				sahneKurucu?.Invoke(yuklenecek);
+				sahneKurucu(yuklenecek);
 				yuklenecek = null;
 			}
 			Time.deltaTime = 0.1f * Time.timeScale;
