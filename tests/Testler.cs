@@ -158,7 +158,8 @@ public class Testler
 		Program.Satir("dilsecimi_ayarlardan." + buton);
 		Assert.Equal(dil, PlayerPrefs.GetInt("DilAyari"));
 		Assert.Equal(metin, Yazi("dil yazisi"));
-		Assert.Contains("♪ " + ses, cikti.ToString());
+		Program.Satir("bekle");
+		Assert.Equal(2, cikti.ToString().Split("♪ " + ses).Length);
 	}
 
 	[Theory]

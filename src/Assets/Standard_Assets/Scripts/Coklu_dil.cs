@@ -26,8 +26,15 @@ public class Coklu_dil : MonoBehaviour
 
 	public AudioClip sesEfekt;
 
+	private int sonDil = -1;
+
 	public virtual void Update()
 	{
+		if (PlayerPrefs.GetInt("DilAyari") == sonDil)
+		{
+			return;
+		}
+		sonDil = PlayerPrefs.GetInt("DilAyari");
 		if (PlayerPrefs.GetInt("DilAyari") == 1)
 		{
 			uiTextDosyasi.text = metinTR;
