@@ -13,8 +13,8 @@ public class ARKACAMYAZI : MonoBehaviour
 
 	public virtual void Update()
 	{
-		gostermelik_arkacam.text = PlayerPrefs.GetString("ArkaCam").ToString();
-		gostermelik_arkacam2.text = PlayerPrefs.GetString("ArkaCam").ToString();
+		gostermelik_arkacam.text = PlayerPrefs.GetString("ArkaCam");
+		gostermelik_arkacam2.text = PlayerPrefs.GetString("ArkaCam");
 	}
 
 	public virtual void Baslatma()

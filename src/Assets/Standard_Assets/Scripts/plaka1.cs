@@ -25,8 +25,8 @@ public class plaka1 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		gostermelik_plaka.text = PlayerPrefs.GetString("kullaniciadi").ToString();
-		gostermelik_plaka2.text = PlayerPrefs.GetString("kullaniciadi").ToString();
+		gostermelik_plaka.text = PlayerPrefs.GetString("kullaniciadi");
+		gostermelik_plaka2.text = PlayerPrefs.GetString("kullaniciadi");
 	}
 
 	public virtual void Baslatma()
