@@ -16,8 +16,6 @@ public class ScrollUV : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Time.time * scrollSpeed_X;
-		float num2 = Time.time * scrollSpeed_Y;
-		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(num, num2);
+		GetComponent<Renderer>().material.mainTextureOffset = new Vector2(Time.time * scrollSpeed_X, Time.time * scrollSpeed_Y);
 	}
 }

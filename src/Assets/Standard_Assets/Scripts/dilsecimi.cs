@@ -8,8 +8,7 @@ public class dilsecimi : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (PlayerPrefs.HasKey("DilAyari") == flag)
+		if (PlayerPrefs.HasKey("DilAyari"))
 		{
 			kapatilacak.SetActive(true);
 			Application.LoadLevel("plaka_girmeEkrani");

@@ -12,9 +12,8 @@ public class gezegen_donmesi : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = base.gameObject.transform.eulerAngles.y + 1f * Time.deltaTime * hiz;
-		Vector3 eulerAngles = base.gameObject.transform.eulerAngles;
-		eulerAngles.y = num;
-		base.gameObject.transform.eulerAngles = eulerAngles;
+		Vector3 eulerAngles = gameObject.transform.eulerAngles;
+		eulerAngles.y += 1f * Time.deltaTime * hiz;
+		gameObject.transform.eulerAngles = eulerAngles;
 	}
 }
